@@ -66,7 +66,7 @@ namespace Stubs
 
     public static class Companion
     {
-        // Writes a file where SystemInfo._ForFile reads it, encrypted the way it decrypts.
+        // Writes a file where SystemInfo.DecryptFile reads it, encrypted the way it decrypts.
         public static void Write(string fileName, string text)
         {
             string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"TeldeVan\COM\Connect\" + fileName);

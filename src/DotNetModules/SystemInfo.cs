@@ -28,7 +28,7 @@ namespace DotNetModules
         /// Any failure, such as a missing file or bad data, yields an empty string, which callers
         /// treat as no data.
         /// </summary>
-        static string _ForFile(string fileName)
+        static string DecryptFile(string fileName)
         {
             string decryptedString = string.Empty;
 
@@ -74,10 +74,10 @@ namespace DotNetModules
         {
             try
             {
-                string ti = _ForFile("ti.txt");
+                string ti = DecryptFile("ti.txt");
                 if (!string.IsNullOrEmpty(ti))
                 {
-                    string ts = _ForFile("ts.txt");
+                    string ts = DecryptFile("ts.txt");
                     if (!string.IsNullOrEmpty(ts))
                     {
                         // ts holds DateTime ticks as decimal text, and a parse failure falls to
