@@ -82,8 +82,8 @@ namespace DotNetModules
                     {
                         // ts holds DateTime ticks as decimal text, and a parse failure falls to
                         // the catch and returns 0.
-                        long timeStampBinaryBegin = System.Convert.ToInt64(ts);
-                        System.DateTime timeStampBegin = new System.DateTime(timeStampBinaryBegin);
+                        long timeStampTicks = System.Convert.ToInt64(ts);
+                        System.DateTime timeStampBegin = new System.DateTime(timeStampTicks);
                         // The stamp is moved back by ti seconds. For example, a stamp of 12:00:30
                         // with ti of 15 gives 12:00:15, and a check at 12:00:25 sees a difference
                         // of 10 seconds, so it returns 1.
