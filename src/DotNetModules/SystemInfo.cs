@@ -9,9 +9,7 @@ namespace DotNetModules
     {
         public static bool ProcessIsRunning(string nameFragment)
         {
-            Process[] processCollection = Process.GetProcesses();
-
-            foreach (Process p in processCollection)
+            foreach (Process p in Process.GetProcesses())
             {
                 // The Contains match is case-sensitive, and the loop stops at the first process
                 // that matches.
